@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public enum Alignment {
+	None,
+	LeftTop,
+	RightTop,
+	LeftBot,
+	RightBot,
+	MiddleTop,
+	MiddleBot
+};

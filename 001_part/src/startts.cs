@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class startts : MonoBehaviour
+{
+		void Start ()
+		{
+		
+		}
+
+		void Update ()
+		{
+		
+		}
+}

@@ -1,0 +1,30 @@
+using Boo.Lang;
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class front : MonoBehaviour
+{
+    public GameObject npc;
+    public GameObject target;
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        Vector3 v = target.transform.position - npc.transform.position;
+        float num = Vector3.Dot(v, npc.transform.forward);
+        // A dot product of exactly zero, target square to the side, prints both front and back.
+        if (num >= 0)
+        {
+            MonoBehaviour.print("target is front");
+        }
+        if (num <= 0)
+        {
+            MonoBehaviour.print("target is back");
+        }
+    }
+}
