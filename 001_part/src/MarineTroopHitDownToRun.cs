@@ -344,6 +344,16 @@ public class MarineTroopHitDownToRun : MonoBehaviour {
 		isEnemyHitDown = false;
 	}
 	
+	void ZombieHitPlayer()
+	{
+		PlayAudioClip(playerHit1,transform.position,1);
+	}
+	
+	void ZombieRun()
+	{
+		PlayAudioClip(zombieFootStep,transform.position,1);
+	}
+	
 	/// <summary>
 	/// Each call creates a new positional audio object and also plays the clip on this enemy's own
 	/// source at volume scale 2.
