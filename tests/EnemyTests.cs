@@ -1,26 +1,17 @@
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
 public class EnemyTests : Play
 {
-    [Fact]
-    public void A_patrolling_soldier_walks_its_route_to_and_fro()
-    {
-        var player = Player();
-        var soldier = Scenes.Soldier(new GameObject("Enemies").transform, new Vector3(0, 0, 20), player.transform);
-        Wait(1);
-        Assert.Equal(22, soldier.transform.position.z, 1);
-        Wait(1);
-        Assert.Equal(22, soldier.transform.position.z, 1);
-        Wait(1);
-        Assert.Equal(20, soldier.transform.position.z, 1);
-    }
+    static GameObject Soldier(GameObject player, float z) =>
+        Scenes.Soldier((GameObject.Find("Enemies") ?? new GameObject("Enemies")).transform, new Vector3(0, 0, z), player.transform);
 
     [Fact]
-    public void A_woken_soldier_chases_the_player_and_drains_his_health_in_reach()
+    public void A_woken_soldier_chases_the_player_and_attacks_him_in_reach()
     {
-        var player = Player();
-        var soldier = Scenes.Soldier(new GameObject("Enemies").transform, new Vector3(0, 0, 20), player.transform);
+        var soldier = Soldier(Player(), 20);
         MSPFps.isfire = true;
         Wait(1);
         Assert.False(soldier.GetComponent<PatrolBehavior>().enabled);
@@ -29,5 +20,112 @@ public class EnemyTests : Play
         Wait(5);
         Assert.InRange(soldier.transform.position.z, 4, 5);
         Assert.True(GamePlay.playerHealth < 10000);
+        var sounds = soldier.GetComponent<AudioSource>().played.Select(p => p.clip.name).ToList();
+        Assert.Contains("zombieFootStep", sounds);
+        Assert.Contains("zombieAttack1", sounds);
+        Assert.Contains("playerHit1", sounds);
+    }
+
+    [Fact]
+    public void A_woken_soldier_beyond_its_activation_distance_stands_still()
+    {
+        var soldier = Soldier(Player(), 70);
+        MSPFps.isfire = true;
+        Run(2);
+        float z = soldier.transform.position.z;
+        Wait(2);
+        Assert.Equal(z, soldier.transform.position.z);
+        Assert.Equal(10000, GamePlay.playerHealth);
+    }
+
+    [Fact]
+    public void A_soldier_wakes_when_the_player_comes_within_8_or_fires()
+    {
+        var player = Player();
+        var near = Soldier(player, 20);
+        var far = Soldier(player, 50);
+        Run();
+        Assert.True(near.GetComponent<PatrolBehavior>().enabled);
+        Assert.False(near.GetComponent<MarineTroopHitDownToRun>().enabled);
+        player.transform.position = new Vector3(0, 0, 13);
+        Run();
+        Assert.False(near.GetComponent<PatrolBehavior>().enabled);
+        Assert.True(near.GetComponent<MarineTroopHitDownToRun>().enabled);
+        Assert.True(far.GetComponent<PatrolBehavior>().enabled);
+        MSPFps.isfire = true;
+        Run();
+        Assert.False(far.GetComponent<PatrolBehavior>().enabled);
+        Assert.True(far.GetComponent<MarineTroopHitDownToRun>().enabled);
+    }
+
+    [Fact]
+    public void A_bil_collider_at_the_post_sets_the_soldier_walking_its_route_and_leaving_stops_it()
+    {
+        var soldier = Soldier(Player(), 20);
+        var patrol = soldier.GetComponent<PatrolBehavior>();
+        patrol.enabled = false;
+        var post = new GameObject("Post");
+        post.transform.position = new Vector3(10, 0, 0);
+        post.AddComponent<BoxCollider>().isTrigger = true;
+        var stop = Add<playerstop>(post);
+        stop.PatrolBehaviorVar = patrol;
+        stop.TestingAI_stand_var = soldier.GetComponent<MarineTroopHitDownToRun>();
+        var bil = new GameObject("Bil") { tag = "bil" };
+        bil.AddComponent<BoxCollider>().transform.position = new Vector3(10, 0, 0);
+        Run();
+        Assert.True(patrol.enabled);
+        Assert.False(stop.TestingAI_stand_var.enabled);
+        Wait(1);
+        Assert.Equal(22, soldier.transform.position.z, 1);
+        Wait(1);
+        Assert.Equal(22, soldier.transform.position.z, 1);
+        Wait(1);
+        Assert.Equal(20, soldier.transform.position.z, 1);
+        bil.transform.position = new Vector3(20, 0, 0);
+        Run();
+        Assert.False(patrol.enabled);
+        Assert.True(stop.TestingAI_stand_var.enabled);
+    }
+
+    [Fact]
+    public void A_second_death_flag_within_two_seconds_scores_no_second_point()
+    {
+        var soldier = Soldier(Player(), 20);
+        var status = Add<status9>(soldier);
+        status.patrolBehaviour = soldier.GetComponent<PatrolBehavior>();
+        status.marine = soldier.GetComponent<MarineTroopHitDownToRun>();
+        status.activHit = soldier.GetComponent<ActivationCodeHitDown>();
+        MSPFps.isdie9 = true;
+        Run();
+        MSPFps.isdie9 = true;
+        Run();
+        Assert.Equal(1, GamePlay.score);
+        Assert.True(soldier.animation.IsPlaying("Daying_on_back"));
+        Wait(1.2f);
+        Assert.True(soldier == null);
+    }
+
+    [Fact]
+    public void The_spawner_brings_a_destroyed_enemy_back_at_its_point_4_s_later_once()
+    {
+        var enemy = new GameObject("Enemy");
+        enemy.AddComponent<CapsuleCollider>();
+        var spawner = Add<EnemySpawner>();
+        for (int n = 1; n <= 8; n++)
+        {
+            new GameObject("Enemy_Origin_pt" + n).transform.position = new Vector3(n * 10, 0, 0);
+            typeof(EnemySpawner).GetField("enemy" + n).SetValue(spawner, enemy);
+        }
+        GameObject Spawned(int n) => (GameObject)typeof(EnemySpawner).GetField("enemyIns" + n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(spawner);
+        Run();
+        Assert.All(Enumerable.Range(1, 8), n => Assert.Equal(n * 10, Spawned(n).transform.position.x));
+        Object.Destroy(Spawned(1));
+        Wait(4);
+        Assert.True(Spawned(1) == null);
+        Wait(0.2f);
+        var back = Spawned(1);
+        Assert.Equal(10, back.transform.position.x);
+        Wait(9);
+        Assert.Same(back, Spawned(1));
     }
 }

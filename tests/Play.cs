@@ -2,6 +2,7 @@
 // and what the last frame drew. The engine and the scripts hold static state, so tests run one at
 // a time.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -11,6 +12,9 @@ using Xunit;
 
 public abstract class Play
 {
+    /// <summary>The build indexes the scripts asked to load, in order.</summary>
+    protected readonly List<int> loads = new List<int>();
+
     /// <summary>Every static field of the game's classes with the value it starts with.</summary>
     static readonly (FieldInfo field, object value)[] statics = typeof(GamePlay).Assembly.GetTypes()
         .SelectMany(type => type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
@@ -23,7 +27,11 @@ public abstract class Play
         foreach (var (field, value) in statics) field.SetValue(null, value);
         Screen.width = 1280;
         Screen.height = 720;
-        Host.build = Scenes.Build;
+        Host.build = index =>
+        {
+            loads.Add(index);
+            Scenes.Build(index);
+        };
     }
 
     protected static void Run(int frames = 1)
