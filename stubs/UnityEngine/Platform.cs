@@ -7,7 +7,7 @@ using System.Text.Json;
 
 namespace UnityEngine
 {
-    public enum KeyCode { None, Escape, W, A, S, D }
+    public enum KeyCode { Escape, W, A, S, D }
 
     public static class Input
     {
@@ -47,7 +47,7 @@ namespace UnityEngine
     /// <summary>Kept in memory; Save writes them to a file that the next start reads again.</summary>
     public static class PlayerPrefs
     {
-        public static readonly string path = Path.Combine(AppContext.BaseDirectory, "PlayerPrefs.json");
+        static readonly string path = Path.Combine(AppContext.BaseDirectory, "PlayerPrefs.json");
         internal static Saved saved = File.Exists(path) ? JsonSerializer.Deserialize<Saved>(File.ReadAllText(path)) : new Saved();
 
         internal sealed class Saved
@@ -70,7 +70,7 @@ namespace UnityEngine
         public static void DrawRay(Vector3 start, Vector3 direction, Color color) { }
     }
 
-    public enum AndroidActivityIndicatorStyle { DontShow = -1, Large = 0 }
+    public enum AndroidActivityIndicatorStyle { Large = 0 }
 
     /// <summary>The device's spinner: there is none here.</summary>
     public static class Handheld
