@@ -28,7 +28,7 @@ for (string line; !Host.quit && (line = Console.ReadLine()) != null;)
     {
         Host.pressed.Add(key);
         Host.held.Add(key);
-        Frames(words.Length == 3 ? numbers[1] * 30 : 1);
+        Frames(words.Length == 3 ? Math.Max(1, numbers[1] * 30) : 1);
         Host.held.Remove(key);
     }
     else if (words.Length == 2 && words[0] == "wait" && !float.IsNaN(numbers[0]))
@@ -43,7 +43,7 @@ for (string line; !Host.quit && (line = Console.ReadLine()) != null;)
 
 static void Frames(float count)
 {
-    for (int i = 0; i < Math.Max(1, Math.Round(count)) && !Host.quit; i++) Host.Frame(1 / 30f);
+    for (int i = 0; i < Math.Round(count) && !Host.quit; i++) Host.Frame(1 / 30f);
     // A scene loaded at the end of the last frame is shown after its own first frame.
     for (; Scenes.fresh && !Host.quit; Host.Frame(1 / 30f)) Scenes.fresh = false;
 }
