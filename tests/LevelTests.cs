@@ -4,7 +4,7 @@ using Xunit;
 
 public class LevelTests : Play
 {
-    static GameObject Player => GameObject.Find("Player");
+    static GameObject LevelPlayer => GameObject.Find("Player");
 
     /// <summary>Level 1 with every soldier gone and the box held.</summary>
     static void ClearLevel1()
@@ -21,7 +21,7 @@ public class LevelTests : Play
     {
         Host.Load(2);
         Run();
-        var parts = new Behaviour[] { Player.GetComponent<MSPFps>(), Player.GetComponent<GamePlay>(), Player.GetComponent<Radar2>(), Player.GetComponent<aims>() };
+        var parts = new Behaviour[] { LevelPlayer.GetComponent<MSPFps>(), LevelPlayer.GetComponent<GamePlay>(), LevelPlayer.GetComponent<Radar2>(), LevelPlayer.GetComponent<aims>() };
         Assert.Equal(0, Time.timeScale);
         Assert.True(Shows("img"));
         Assert.All(parts, part => Assert.False(part.enabled));
@@ -37,7 +37,7 @@ public class LevelTests : Play
     public void The_scope_zooms_in_to_11_over_the_hidden_gun_and_back_out_to_42()
     {
         StartLevel(1);
-        var camera = Player.GetComponent<Camera>();
+        var camera = LevelPlayer.GetComponent<Camera>();
         Tap("scope");
         Wait(0.4f);
         Assert.Equal(11, camera.fieldOfView);
@@ -101,7 +101,7 @@ public class LevelTests : Play
         GamePlay.playerHealth = 0;
         Run(5);
         Assert.True(Shows("gameover"));
-        Assert.False(Player.GetComponent<MSPFps>().enabled);
+        Assert.False(LevelPlayer.GetComponent<MSPFps>().enabled);
         Assert.Equal(1, AdmobMIRETRA_Interstitial.shown);
         Assert.Equal(3, PlayerPrefs.GetInt("bestScore"));
         Tap("restart");
@@ -135,8 +135,8 @@ public class LevelTests : Play
     {
         ClearLevel1();
         Assert.True(Shows("levelClear"));
-        Assert.False(Player.GetComponent<MSPFps>().enabled);
-        Assert.False(Player.GetComponent<aims>().enabled);
+        Assert.False(LevelPlayer.GetComponent<MSPFps>().enabled);
+        Assert.False(LevelPlayer.GetComponent<aims>().enabled);
         Wait(0.6f);
         Assert.Equal(0, AdmobVNTIS_Interstitial.shown);
         Wait(2);
@@ -185,7 +185,7 @@ public class LevelTests : Play
         var radar = Drawn("radarBG").rect;
         Assert.All(Host.drawn.Where(d => d.what == "blip"), blip => Assert.True(blip.rect.y < radar.y + radar.height / 2));
         GameObject.Find("Soldier").transform.position = new Vector3(0, 0, 100);
-        Player.transform.rotation = Quaternion.Euler(0, 90, 0);
+        LevelPlayer.transform.rotation = Quaternion.Euler(0, 90, 0);
         Run();
         Assert.Equal(5, Count("blip"));
         Assert.All(Host.drawn.Where(d => d.what == "blip"), blip => Assert.True(blip.rect.x < radar.x + radar.width / 2 - 3));
