@@ -98,6 +98,10 @@ namespace UnityEngine
             pressed.Clear();
         }
 
+        /// <summary>The colliders on active objects.</summary>
+        internal static List<Collider> Colliders() =>
+            objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<Collider>()).ToList();
+
         static List<MonoBehaviour> Behaviours(IEnumerable<GameObject> owners) =>
             owners.ToList().SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
 
@@ -109,7 +113,7 @@ namespace UnityEngine
         /// starts or stops overlapping.</summary>
         static void Triggers()
         {
-            var colliders = objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<Collider>()).ToList();
+            var colliders = Colliders();
             var now = new HashSet<(Collider, Collider)>();
             for (int i = 0; i < colliders.Count; i++)
                 for (int j = i + 1; j < colliders.Count; j++)

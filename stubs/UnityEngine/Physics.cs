@@ -2,7 +2,6 @@
 // Colliders are axis-aligned: a box (center, size) or an upright capsule (center, radius, height)
 // around the transform's position; rotation is not taken into account.
 using System;
-using System.Linq;
 
 namespace UnityEngine
 {
@@ -95,7 +94,7 @@ namespace UnityEngine
             hitInfo = default;
             float nearest = float.MaxValue;
             var step = direction.normalized;
-            foreach (var collider in Host.objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<Collider>()))
+            foreach (var collider in Host.Colliders())
             {
                 if (collider.Distance(origin) <= 0) continue;
                 float along = 0;
