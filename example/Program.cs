@@ -1,7 +1,9 @@
 // The example: it does the engine's part for the game. It builds the scenes (Scenes.cs), turns the
 // commands read from standard input into taps, keys and frames of 1/30 s for the game's scripts,
-// and after each command prints what was logged and what the screen shows.
+// and after each command prints what was logged and what the screen shows; `look` shows objects
+// as Unity's inspector would.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using UnityEngine;
@@ -22,7 +24,8 @@ for (string line; !Host.quit && (line = Console.ReadLine()) != null;)
             Scenes.start.continueBtn();
         else
             Host.tap = new Vector3(numbers[0], numbers[1], 0);
-        Frames(1);
+        // The tap's frame, then the one that shows what it changed.
+        Frames(2);
     }
     else if (words.Length >= 2 && words.Length <= 3 && words[0] == "key" && Enum.TryParse<KeyCode>(words[1], out var key) && !numbers.Skip(1).Any(float.IsNaN))
     {
@@ -33,9 +36,14 @@ for (string line; !Host.quit && (line = Console.ReadLine()) != null;)
     }
     else if (words.Length == 2 && words[0] == "wait" && !float.IsNaN(numbers[0]))
         Frames(numbers[0] * 30);
+    else if (words.Length >= 2 && words[0] == "look")
+    {
+        Look(line.Substring(line.IndexOf("look") + 4).Trim());
+        continue;
+    }
     else
     {
-        Console.WriteLine("Commands: click X Y (a tap at that GUI point, from the top left) | key NAME [SECONDS] (Escape, W, A, S, D) | wait SECONDS");
+        Console.WriteLine("Commands: click X Y (a tap at that GUI point, from the top left) | key NAME [SECONDS] (Escape, W, A, S, D) | wait SECONDS | look NAME");
         continue;
     }
     Show();
@@ -43,9 +51,30 @@ for (string line; !Host.quit && (line = Console.ReadLine()) != null;)
 
 static void Frames(float count)
 {
-    for (int i = 0; i < Math.Round(count) && !Host.quit; i++) Host.Frame(1 / 30f);
     // A scene loaded at the end of the last frame is shown after its own first frame.
-    for (; Scenes.fresh && !Host.quit; Host.Frame(1 / 30f)) Scenes.fresh = false;
+    for (int i = 0; (i < Math.Round(count) || Scenes.fresh) && !Host.quit; i++)
+    {
+        Scenes.fresh = false;
+        Host.Frame(1 / 30f);
+    }
+}
+
+// A line for each object of that name: where it is, its heading, whether it is on, and its
+// camera's field of view, the sounds it played and the animations playing, where it has them.
+static void Look(string name)
+{
+    var found = Host.scene.Where(o => o.name == name).ToList();
+    if (found.Count == 0) Console.WriteLine($"No object named {name} in the scene");
+    foreach (var o in found)
+    {
+        var parts = new List<string> { $"{name} at {o.transform.position} heading {o.transform.eulerAngles.y:0.#}", o.activeInHierarchy ? "on" : "off" };
+        if (o.GetComponent<Camera>() is Camera camera) parts.Add($"field of view {camera.fieldOfView}");
+        if (o.GetComponent<AudioSource>() is AudioSource audio && audio.played.Count > 0)
+            parts.Add("played " + string.Join(", ", audio.played.GroupBy(p => $"{p.clip?.name} {p.volume}").Select(p => p.Count() > 1 ? $"{p.Key} (x{p.Count()})" : p.Key)));
+        if (o.animation is Animation animation)
+            parts.Add("playing " + (string.Join(", ", animation.Cast<AnimationState>().Where(s => animation.IsPlaying(s.name)).Select(s => s.name)) is var playing && playing != "" ? playing : "nothing"));
+        Console.WriteLine(string.Join(", ", parts));
+    }
 }
 
 static void Show()

@@ -30,6 +30,8 @@ namespace UnityEngine
 
         /// <summary>What the last frame drew, in order.</summary>
         public static IReadOnlyList<Drawn> drawn => GUI.drawn;
+        /// <summary>The scene's objects, on or off, as Unity's editor lists them.</summary>
+        public static IReadOnlyList<GameObject> scene => objects;
 
         /// <summary>Back to a fresh start: no scene, time at 0 and scale 1, no settings, log or input.</summary>
         public static void Reset()

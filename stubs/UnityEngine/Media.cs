@@ -3,6 +3,7 @@
 // Resources.Load reads the PNG files shipped in a Resources folder beside the program.
 using System;
 using System.Buffers.Binary;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -29,8 +30,9 @@ namespace UnityEngine
         internal AnimationState Copy() => (AnimationState)MemberwiseClone();
     }
 
-    /// <summary>Holds the clips added to it by name and which of them play.</summary>
-    public sealed class Animation : Behaviour
+    /// <summary>Holds the clips added to it by name and which of them play; it lists their
+    /// states, as in Unity.</summary>
+    public sealed class Animation : Behaviour, IEnumerable
     {
         Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 
@@ -63,6 +65,8 @@ namespace UnityEngine
         }
 
         public bool IsPlaying(string name) => this[name]?.playing == true;
+
+        public IEnumerator GetEnumerator() => states.Values.GetEnumerator();
 
         internal override void Cloned() => states = states.ToDictionary(s => s.Key, s => s.Value.Copy());
     }
