@@ -60,6 +60,24 @@ namespace UnityEngine
             build(index);
         }
 
+        /// <summary>Removes the scene's objects and makes one that the build does not list, as
+        /// Unity's editor opens it: loadedLevel is -1.</summary>
+        public static void Open(Action scene)
+        {
+            Clear();
+            Application.loadedLevel = -1;
+            scene();
+        }
+
+        /// <summary>Takes the object and its children out of the scene, as a prefab: it does not
+        /// run and is not found, and Instantiate copies it into the scene.</summary>
+        public static GameObject Prefab(GameObject made)
+        {
+            objects.Remove(made);
+            foreach (var child in made.transform.children) Prefab(child.gameObject);
+            return made;
+        }
+
         static void Clear()
         {
             foreach (var gameObject in objects.ToList()) Remove(gameObject);
