@@ -1,6 +1,7 @@
-// The example: it does the engine's part for the game. It builds the scenes (Scenes.cs), turns the
-// commands read from standard input into taps, keys and frames of 1/30 s for the game's scripts,
-// and after each command prints what was logged and what the screen shows; `look` shows objects
+// The example: it does the engine's part for the game. It builds the scenes (Scenes.cs), opens the
+// one its argument names (a build index, 0 when left out, or a name), turns the commands read from
+// standard input into taps, keys and frames of 1/30 s for the game's scripts, and after each
+// command prints what was logged and what the screen shows; `look` shows objects
 // as Unity's inspector would.
 using System;
 using System.Collections.Generic;
@@ -11,7 +12,14 @@ using UnityEngine;
 Screen.width = 1280;
 Screen.height = 720;
 Host.build = Scenes.Build;
-Host.Load(0);
+var scene = args.FirstOrDefault() ?? "0";
+if (int.TryParse(scene, out var index) && index >= 0 && index <= Scenes.last) Host.Load(index);
+else if (Scenes.named.ContainsKey(scene)) Scenes.Open(scene);
+else
+{
+    Console.WriteLine($"The example holds scenes 0 to {Scenes.last} and {string.Join(", ", Scenes.named.Keys)}");
+    return;
+}
 Frames(0);
 Show();
 for (string line; !Host.quit && (line = Console.ReadLine()) != null;)
@@ -81,7 +89,7 @@ static void Show()
 {
     foreach (var line in Host.log.GroupBy(line => line)) Console.WriteLine(line.Count() > 1 ? $"{line.Key} (x{line.Count()})" : line.Key);
     Host.log.Clear();
-    Console.WriteLine($"-- screen of scene {Application.loadedLevel} --");
+    Console.WriteLine($"-- screen of scene {Scenes.current} --");
     foreach (var drawn in Host.drawn) Console.WriteLine(drawn);
     if (Scenes.start != null && Scenes.start.continuebtn.activeSelf) Console.WriteLine($"button Continue {Scenes.continueButton}");
 }
