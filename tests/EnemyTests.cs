@@ -61,42 +61,37 @@ public class EnemyTests : Play
     [Fact]
     public void A_bil_collider_at_the_post_sets_the_soldier_walking_its_route_and_leaving_stops_it()
     {
-        var soldier = Soldier(Player(), 20);
-        var patrol = soldier.GetComponent<PatrolBehavior>();
-        patrol.enabled = false;
-        var post = new GameObject("Post");
-        post.transform.position = new Vector3(10, 0, 0);
-        post.AddComponent<BoxCollider>().isTrigger = true;
-        var stop = Add<playerstop>(post);
-        stop.PatrolBehaviorVar = patrol;
-        stop.TestingAI_stand_var = soldier.GetComponent<MarineTroopHitDownToRun>();
-        var bil = new GameObject("Bil") { tag = "bil" };
-        bil.AddComponent<BoxCollider>().transform.position = new Vector3(10, 0, 0);
-        Run();
-        Assert.True(patrol.enabled);
-        Assert.False(stop.TestingAI_stand_var.enabled);
-        Wait(1);
-        Assert.Equal(22, soldier.transform.position.z, 1);
-        Wait(1);
-        Assert.Equal(22, soldier.transform.position.z, 1);
-        Wait(1);
-        Assert.Equal(20, soldier.transform.position.z, 1);
-        bil.transform.position = new Vector3(20, 0, 0);
+        Scenes.Open("yard");
+        var guard = GameObject.Find("Guard");
+        var patrol = guard.GetComponent<PatrolBehavior>();
+        var attack = guard.GetComponent<MarineTroopHitDownToRun>();
         Run();
         Assert.False(patrol.enabled);
-        Assert.True(stop.TestingAI_stand_var.enabled);
+        Host.held.Add(KeyCode.W);
+        Wait(0.6f);
+        Host.held.Clear();
+        Assert.Contains("player entered", Host.log);
+        Assert.True(patrol.enabled);
+        Assert.False(attack.enabled);
+        Wait(1);
+        Assert.Equal(14, guard.transform.position.z, 0);
+        Wait(1);
+        Assert.Equal(14, guard.transform.position.z, 0);
+        Wait(1);
+        Assert.Equal(12, guard.transform.position.z, 0);
+        Host.held.Add(KeyCode.W);
+        Wait(0.4f);
+        Assert.False(patrol.enabled);
+        Assert.True(attack.enabled);
     }
 
     [Fact]
     public void A_second_death_flag_within_two_seconds_scores_no_second_point()
     {
-        var soldier = Soldier(Player(), 20);
-        var status = Add<status9>(soldier);
-        status.patrolBehaviour = soldier.GetComponent<PatrolBehavior>();
-        status.marine = soldier.GetComponent<MarineTroopHitDownToRun>();
-        status.activHit = soldier.GetComponent<ActivationCodeHitDown>();
-        MSPFps.isdie9 = true;
+        Scenes.Open("yard");
         Run();
+        var soldier = GameObject.Find("Soldier(Clone)");
+        Tap(1180, 560);
         MSPFps.isdie9 = true;
         Run();
         Assert.Equal(1, GamePlay.score);
@@ -108,23 +103,17 @@ public class EnemyTests : Play
     [Fact]
     public void The_spawner_brings_a_destroyed_enemy_back_at_its_point_4_s_later_once()
     {
-        var enemy = new GameObject("Enemy");
-        enemy.AddComponent<CapsuleCollider>();
-        var spawner = Add<EnemySpawner>();
-        for (int n = 1; n <= 8; n++)
-        {
-            new GameObject("Enemy_Origin_pt" + n).transform.position = new Vector3(n * 10, 0, 0);
-            typeof(EnemySpawner).GetField("enemy" + n).SetValue(spawner, enemy);
-        }
+        Scenes.Open("yard");
+        var spawner = GameObject.Find("Spawner").GetComponent<EnemySpawner>();
         GameObject Spawned(int n) => (GameObject)typeof(EnemySpawner).GetField("enemyIns" + n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(spawner);
         Run();
-        Assert.All(Enumerable.Range(1, 8), n => Assert.Equal(n * 10, Spawned(n).transform.position.x));
+        Assert.All(Enumerable.Range(1, 8), n => Assert.Equal(66 + 4 * n, Spawned(n).transform.position.z));
         Object.Destroy(Spawned(1));
         Wait(4);
         Assert.True(Spawned(1) == null);
         Wait(0.2f);
         var back = Spawned(1);
-        Assert.Equal(10, back.transform.position.x);
+        Assert.Equal(70, back.transform.position.z);
         Wait(9);
         Assert.Same(back, Spawned(1));
     }

@@ -8,10 +8,9 @@ public class ExtraTests : Play
     public void The_cut_scene_flies_the_ship_10_s_and_loads_scene_3_after_12_s_of_scaled_time_or_on_Skip()
     {
         Host.build = loads.Add;
-        var ship = Add<moveship>();
-        Add<off>().move = ship;
-        var prop = Add<move>();
-        Add<skipbtn>();
+        Scenes.Open("cutscene");
+        var ship = GameObject.Find("Ship").GetComponent<moveship>();
+        var prop = GameObject.Find("Prop");
         Wait(11);
         Assert.False(ship.enabled);
         Assert.InRange(ship.transform.position.x, -1510, -1495);
@@ -24,7 +23,7 @@ public class ExtraTests : Play
         Assert.Empty(loads);
         Wait(0.2f);
         Assert.Equal(new[] { 3 }, loads);
-        Add<skipbtn>();
+        Scenes.Open("cutscene");
         Run();
         Tap("Skip");
         Assert.Equal(new[] { 3, 3 }, loads);
@@ -33,15 +32,7 @@ public class ExtraTests : Play
     [Fact]
     public void The_effect_sequences_switch_one_effect_on_every_half_second()
     {
-        var first = Add<instantiaaa>();
-        var second = Add<instantiabb>();
-        for (int n = 1; n <= 39; n++)
-        {
-            var effect = new GameObject("particles" + n);
-            effect.SetActive(false);
-            object owner = n <= 17 ? first : second;
-            owner.GetType().GetField("particles" + n).SetValue(owner, effect);
-        }
+        Scenes.Open("cutscene");
         int On() => Enumerable.Range(1, 39).Count(n => GameObject.Find("particles" + n) != null);
         Run();
         Wait(0.25f);
@@ -57,10 +48,9 @@ public class ExtraTests : Play
     [Fact]
     public void The_intro_shot_plays_at_a_tenth_of_the_volume_with_the_Ready_animation()
     {
-        var intro = new GameObject("Intro");
-        intro.AddComponent<AudioSource>();
-        intro.AddComponent<Animation>().AddClip(new AnimationClip(), "Ready");
-        var shot = Add<starts>(intro).shot;
+        Scenes.Open("cutscene");
+        var intro = GameObject.Find("Intro");
+        var shot = intro.GetComponent<starts>().shot;
         Run();
         Assert.Equal((shot, 0.1f), intro.GetComponent<AudioSource>().played.Single());
         Assert.True(intro.animation.IsPlaying("Ready"));
@@ -69,15 +59,11 @@ public class ExtraTests : Play
     [Fact]
     public void The_facing_checks_print_front_or_back_and_the_dot_with_the_npc_up_axis()
     {
-        var npc = new GameObject("Npc");
-        var target = new GameObject("Target");
-        var front = Add<front>();
-        var front2 = Add<front2>();
-        front.npc = front2.npc = npc;
-        front.target = front2.target = target;
-        target.transform.position = new Vector3(0, 3, 5);
+        Scenes.Open("cutscene");
+        var target = GameObject.Find("Prop");
+        Host.log.Clear();
         Run();
-        Assert.Equal(new[] { "target is front", "3" }, Host.log);
+        Assert.Equal(new[] { "target is front", "2" }, Host.log);
         Host.log.Clear();
         target.transform.position = new Vector3(0, 3, -5);
         Run();
@@ -87,7 +73,9 @@ public class ExtraTests : Play
     [Fact]
     public void The_ad_button_asks_the_ad_service_for_its_zone()
     {
-        Add<newadd>().zoneId = "rewardedVideo";
+        StartLevel(1);
+        Assert.False(Shows("Show ad"));
+        Tap("pause");
         Run();
         Tap("Show ad");
         Assert.Equal(1, UnityAdsHelper.shown);

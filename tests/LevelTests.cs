@@ -158,23 +158,18 @@ public class LevelTests : Play
     [Fact]
     public void A_level_without_a_box_clears_once_no_enemy_is_left()
     {
-        var cleared = Add<PlayerFire11>();
-        var enemies = new GameObject("Enemies");
-        var soldier = new GameObject("Soldier");
-        soldier.transform.parent = enemies.transform;
-        soldier.AddComponent<CapsuleCollider>();
-        cleared.zombieCollection = enemies;
-        cleared.fps = Add<MSPFps>(Player());
-        cleared.gameCleardSkin = Scenes.Skin("- - - - - replay menu next");
-        Run();
+        StartLevel(11);
         Assert.False(Shows("levelClear"));
-        soldier.SetActive(false);
+        foreach (var soldier in GameObject.Find("Enemies").GetComponentsInChildren(typeof(CapsuleCollider)))
+            soldier.gameObject.SetActive(false);
         Run();
         Assert.True(Shows("levelClear"));
-        Assert.False(cleared.fps.enabled);
+        Assert.False(boxpickup10.isbox);
+        Assert.False(LevelPlayer.GetComponent<MSPFps>().enabled);
         Tap("next");
         Assert.Equal("true", PlayerPrefs.GetString("level11cleared"));
-        Assert.Equal(14, loads[0]);
+        Assert.Equal(new[] { 12, 14, 0 }, loads);
+        Assert.Equal(0, AdmobVNTIS_Interstitial.shown + AdmobMIRETRA_Interstitial.shown);
     }
 
     [Fact]

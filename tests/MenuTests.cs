@@ -4,17 +4,6 @@ using Xunit;
 
 public class MenuTests : Play
 {
-    static Menu4 Menu4Scene()
-    {
-        var owner = new GameObject("Menu");
-        owner.AddComponent<AudioSource>();
-        var menu = Add<Menu4>(owner);
-        menu.skins = Scenes.Skin("close promo top-left video play store more-games");
-        menu.mySkin = Scenes.Skin("- sound-on sound-off music-on music-off");
-        menu.unityvideo = new GameObject("Video");
-        return menu;
-    }
-
     static int Opened() => Host.log.Count(line => line.StartsWith("Application.OpenURL"));
 
     [Fact]
@@ -50,7 +39,7 @@ public class MenuTests : Play
     {
         PlayerPrefs.SetString("MusicOn", "maybe");
         PlayerPrefs.SetString("SoundOn", "False");
-        var menu = Menu4Scene();
+        Scenes.Open("menu2");
         Run();
         Assert.Equal("True", PlayerPrefs.GetString("MusicOn"));
         Assert.Equal("False", PlayerPrefs.GetString("SoundOn"));
@@ -64,8 +53,9 @@ public class MenuTests : Play
         Assert.Equal(1, AudioListener.volume);
         Assert.Equal("True", PlayerPrefs.GetString("SoundOn"));
         Assert.True(Shows("sound-on"));
+        Assert.True(GameObject.Find("Video") == null);
         Tap("video");
-        Assert.True(menu.unityvideo.activeSelf);
+        Assert.True(GameObject.Find("Video") != null);
         Tap("play");
         Assert.Equal(1, Application.loadedLevel);
     }
@@ -73,32 +63,26 @@ public class MenuTests : Play
     [Fact]
     public void Menus_turns_the_menu_music_off_and_hides_its_toggles_while_quitting()
     {
-        var menus = Add<Menus>();
-        menus.musicOnText = new GUIStyle { name = "music-on" };
-        menus.musicOffText = new GUIStyle { name = "music-off" };
-        menus.texSoundOn = new GUIStyle { name = "sound-on" };
-        menus.texSoundOff = new GUIStyle { name = "sound-off" };
-        menus.MenuAudio = new GameObject("MenuAudio");
+        Scenes.Open("menu2");
         Run();
+        var menus = GameObject.Find("Menu").GetComponent<Menus>();
         Assert.Equal("Music_On_Btn", menus.musicOnText.normal.background.name);
-        Tap("music-on");
+        Tap("music-on-toggle");
         Run();
         Assert.False(menus.MenuAudio.activeSelf);
-        Tap("sound-on");
+        Tap("sound-on-toggle");
         Assert.Equal("False", PlayerPrefs.GetString("SoundOn"));
         Press(KeyCode.Escape);
-        Assert.Empty(Host.drawn);
+        Assert.DoesNotContain(Host.drawn, drawn => drawn.what.EndsWith("-toggle"));
         Press(KeyCode.Escape);
-        Assert.True(Shows("music-off"));
+        Assert.True(Shows("music-off-toggle"));
     }
 
     [Fact]
     public void The_quit_dialog_opens_on_Escape_and_quits_on_Yes_or_closes_on_No()
     {
-        var menu = Menu4Scene();
-        var quits = Add<quits>();
-        quits.menu = menu;
-        quits.skins = Scenes.Skin("corner - - - - - - yes no");
+        Scenes.Open("menu2");
+        var menu = GameObject.Find("Menu").GetComponent<Menu4>();
         Press(KeyCode.Escape);
         Run();
         Assert.False(menu.enabled);
@@ -148,11 +132,11 @@ public class MenuTests : Play
     public void The_numbered_level_select_opens_scene_N_plus_1_and_Back_opens_scene_2()
     {
         Host.build = loads.Add;
-        Add<selectlevell>();
+        Scenes.Open("levels2");
         Run();
         Tap("5");
         Assert.Equal(new[] { 6 }, loads);
-        Add<selectlevell>();
+        Scenes.Open("levels2");
         Run();
         Tap("Back");
         Assert.Equal(new[] { 6, 2 }, loads);

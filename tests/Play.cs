@@ -80,6 +80,4 @@ public abstract class Play
         new GameObject("Terrain").AddComponent<Terrain>();
         return player;
     }
-
-    protected static T Add<T>(GameObject owner = null) where T : Component, new() => Scenes.Add<T>(owner ?? new GameObject(typeof(T).Name));
 }
