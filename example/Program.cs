@@ -1,8 +1,8 @@
 // The example: it does the engine's part for the game. It builds the scenes (Scenes.cs), opens the
 // one its argument names (a build index, 0 when left out, or a name), turns the commands read from
 // standard input into taps, keys and frames of 1/30 s for the game's scripts, and after each
-// command prints what was logged and what the screen shows; `look` shows objects
-// as Unity's inspector would.
+// command prints what was logged and what the screen shows; `look` shows objects as Unity's
+// inspector would.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -80,7 +80,7 @@ static void Look(string name)
         if (o.GetComponent<AudioSource>() is AudioSource audio && audio.played.Count > 0)
             parts.Add("played " + string.Join(", ", audio.played.GroupBy(p => $"{p.clip?.name} {p.volume}").Select(p => p.Count() > 1 ? $"{p.Key} (x{p.Count()})" : p.Key)));
         if (o.animation is Animation animation)
-            parts.Add("playing " + (string.Join(", ", animation.Cast<AnimationState>().Where(s => animation.IsPlaying(s.name)).Select(s => s.name)) is var playing && playing != "" ? playing : "nothing"));
+            parts.Add("playing " + string.Join(", ", animation.Cast<AnimationState>().Where(s => animation.IsPlaying(s.name)).Select(s => s.name).DefaultIfEmpty("nothing")));
         Console.WriteLine(string.Join(", ", parts));
     }
 }

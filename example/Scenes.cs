@@ -25,9 +25,7 @@ public static class Scenes
 
     public static void Build(int index)
     {
-        start = null;
-        fresh = true;
-        current = index.ToString();
+        Begin(index.ToString());
         if (index == 0) Menu();
         else if (index == 1) LevelSelect();
         else if (index <= last) Level(index - 1);
@@ -42,12 +40,17 @@ public static class Scenes
 
     public static void Open(string name) => Host.Open(() =>
     {
-        start = null;
-        fresh = true;
-        current = name;
+        Begin(name);
         named[name]();
         Debug.Log($"Scene {name} opened");
     });
+
+    static void Begin(string scene)
+    {
+        start = null;
+        fresh = true;
+        current = scene;
+    }
 
     /// <summary>Adds the script with placeholders in its texture, sound and animation clip fields.</summary>
     public static T Add<T>(GameObject owner) where T : Component, new() => (T)Add(owner, typeof(T));
@@ -133,9 +136,10 @@ public static class Scenes
         facing.target = heading.target = prop;
     }
 
-    /// <summary>The yard: the player facing a post a few steps ahead, whose trigger sets a guard
-    /// walking its route and, left, hands the guard back to its attack AI, and a spawner keeping eight soldiers (status9) in a row beyond the
-    /// soldiers' activation distance, where even woken they stand.</summary>
+    /// <summary>The yard: the player facing a post a few steps ahead, whose trigger sets a standing
+    /// guard walking its route and, left, hands the guard back to its attack AI; and a spawner
+    /// keeping eight soldiers (status9) in a row beyond the soldiers' activation distance, where
+    /// even woken they stand.</summary>
     public static void Yard()
     {
         new GameObject("Terrain").AddComponent<Terrain>();
