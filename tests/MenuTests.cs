@@ -126,6 +126,16 @@ public class MenuTests : Play
         Host.Load(1);
         Press(KeyCode.Escape);
         Assert.Equal(0, Application.loadedLevel);
+        // The third row: level N opens scene N+1 too (each load builds the level select again).
+        Host.build = index => Scenes.LevelSelect();
+        for (int level = 11; level <= 15; level++)
+        {
+            PlayerPrefs.SetString($"level{level - 1}cleared", "true");
+            Host.Load(1);
+            Run();
+            Tap("level" + level);
+            Assert.Equal(level + 1, Application.loadedLevel);
+        }
     }
 
     [Fact]

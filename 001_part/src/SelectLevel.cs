@@ -262,15 +262,15 @@ public class SelectLevel : MonoBehaviour {
 		{
 			GUI.DrawTexture(new Rect(0.85f * Screen.width, 0.45f * Screen.height, 0.1f * Screen.width, 0.175f * Screen.height), level10Locked);
 		}
-		// Third row at 66% of screen height. These buttons load scenes 3, 4, 5, 6 and 6, not
-		// numbers plus one as above.
+		// Third row at 66% of screen height. These buttons also load the level's number plus one:
+		// scenes 12 to 16.
 		if (PlayerPrefs.GetString("level10cleared") == "true")
 		{
 			print("Level1 cleared");
 			
 			if (GUI.Button(new Rect(0.07f * Screen.width, 0.66f * Screen.height, 0.1f * Screen.width, 0.175f * Screen.height),string.Empty, gamelevelsSkins.customStyles[11]))
 			{
-				Application.LoadLevel(3);
+				Application.LoadLevel(12);
 				StartCoroutine(Load());
 				audio.PlayOneShot(click);
 			}	
@@ -285,7 +285,7 @@ public class SelectLevel : MonoBehaviour {
 			
 			if (GUI.Button(new Rect(0.29f * Screen.width, 0.66f * Screen.height, 0.1f * Screen.width, 0.175f * Screen.height),string.Empty, gamelevelsSkins.customStyles[12]))
 			{
-				Application.LoadLevel(4);
+				Application.LoadLevel(13);
 				StartCoroutine(Load());
 				audio.PlayOneShot(click);
 			}	
@@ -300,7 +300,7 @@ public class SelectLevel : MonoBehaviour {
 			
 			if (GUI.Button(new Rect(0.49f * Screen.width, 0.66f * Screen.height, 0.1f * Screen.width, 0.175f * Screen.height),string.Empty, gamelevelsSkins.customStyles[13]))
 			{
-				Application.LoadLevel(5);
+				Application.LoadLevel(14);
 				StartCoroutine(Load());
 				audio.PlayOneShot(click);
 			}	
@@ -316,7 +316,7 @@ public class SelectLevel : MonoBehaviour {
 			
 			if (GUI.Button(new Rect(0.67f * Screen.width, 0.66f * Screen.height, 0.1f * Screen.width, 0.175f * Screen.height),string.Empty, gamelevelsSkins.customStyles[14]))
 			{
-				Application.LoadLevel(6);
+				Application.LoadLevel(15);
 				StartCoroutine(Load());
 				audio.PlayOneShot(click);
 			}	
@@ -331,7 +331,7 @@ public class SelectLevel : MonoBehaviour {
 			
 			if (GUI.Button(new Rect(0.85f * Screen.width, 0.66f * Screen.height, 0.1f * Screen.width, 0.175f * Screen.height),string.Empty, gamelevelsSkins.customStyles[15]))
 			{
-				Application.LoadLevel(6);
+				Application.LoadLevel(16);
 				StartCoroutine(Load());
 				audio.PlayOneShot(click);
 			}	
