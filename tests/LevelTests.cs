@@ -50,6 +50,15 @@ public class LevelTests : Play
         Wait(0.2f);
         Assert.True(GameObject.Find("Gun") != null);
         Assert.False(Shows("aimbgs"));
+        // Zoom-in again within the zoom-out's half second: the scope stays up over the hidden gun.
+        Tap("scope");
+        Wait(0.4f);
+        Tap("scope");
+        Tap("scope");
+        Wait(0.6f);
+        Assert.Equal(11, camera.fieldOfView);
+        Assert.True(Shows("aimbgs"));
+        Assert.True(GameObject.Find("Gun") == null);
     }
 
     [Fact]

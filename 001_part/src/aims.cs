@@ -35,8 +35,9 @@ public class aims : MonoBehaviour {
 
 						if (GUI.Button (new Rect (Screen.width*0.86f, Screen.height*0.32f,
 				     Screen.width*0.1f, Screen.height*0.15f), string.Empty, skins.customStyles [0])) {
-				// A tap while a zoom is still running starts the other coroutine. Both write the
-				// field of view, so the later write wins.
+				// A zoom-out still running, and its return of the gun, stop here, so the zoom-in
+				// ends at 11 with the overlay up.
+				StopAllCoroutines();
 				StartCoroutine(waits());
 				isaim=true;
 				count=count+1;

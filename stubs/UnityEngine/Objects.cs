@@ -157,6 +157,9 @@ namespace UnityEngine
             if (running.Step()) routines.Add(running);
         }
 
+        /// <summary>Stops the behaviour's coroutines (here its pending invokes too, which run as coroutines).</summary>
+        public void StopAllCoroutines() => routines.Clear();
+
         /// <summary>Calls the method by name after that many seconds of scaled time.</summary>
         public void Invoke(string methodName, float time)
         {
