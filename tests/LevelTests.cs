@@ -83,6 +83,7 @@ public class LevelTests : Play
     [Fact]
     public void Pause_freezes_the_level_and_resumes_restarts_or_leaves_for_the_menu()
     {
+        PlayerPrefs.SetString("SoundOn", "False");
         StartLevel(1);
         Tap("pause");
         Assert.Equal(0, Time.timeScale);
@@ -91,6 +92,7 @@ public class LevelTests : Play
         Run();
         Assert.Equal(1, Time.timeScale);
         Assert.False(Shows("paused"));
+        Assert.Equal(0, AudioListener.volume);
         Press(KeyCode.Escape);
         Assert.True(Shows("paused"));
         Tap("restart");

@@ -325,7 +325,7 @@ public class GamePlay : MonoBehaviour
 		if(isPause){
 			if(GUI.Button(new Rect(SW*0.36f,SH*0.46f,SH*0.35f,SH*0.15f),string.Empty,guiSkin.customStyles[4])){
 				
-					AudioListener.volume =1;
+					AudioListener.volume = PlayerPrefs.GetString("SoundOn") == "False" ? 0 : 1;
 					audio.mute = false;
 				
 				isReadarShow = false ;
