@@ -347,7 +347,7 @@ public class GamePlay : MonoBehaviour
 				AudioListener.volume =1;
 				MSPFps.isfire = false;
 				
-					Load();	
+					StartCoroutine(Load());	
 					isPause = false;
 				print("Restart");
 				isHideCrossOver=false;
@@ -362,7 +362,7 @@ public class GamePlay : MonoBehaviour
 				Time.timeScale = 1;
 				isGamePaused = false;
 			
-				Load();
+				StartCoroutine(Load());
 				Application.LoadLevel(0);
 				fpsController.enabled = true;
 				aim.enabled = true;
