@@ -369,6 +369,7 @@ public class MarineTroopHitDownToRun : MonoBehaviour {
 		 source.minDistance = 20;
 		 
 		 source.Play();
+		 Destroy(go, clip.length);
 		
 		audio.PlayOneShot(clip,2);
 		isZombieHit = false;

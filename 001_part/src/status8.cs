@@ -77,6 +77,7 @@ public class status8 : MonoBehaviour {
 		source.volume = volume;
 		source.minDistance = 20;
 		source.Play();
+		Destroy(soundCube, clip.length);
 
 		// The clip plays twice: once from the new object and once from this object's own
 		// AudioSource.

@@ -22,7 +22,7 @@ namespace UnityEngine
         public static bool quit;
 
         internal static readonly List<GameObject> objects = new List<GameObject>();
-        internal static readonly List<Object> doomed = new List<Object>();
+        internal static readonly List<(Object obj, double at)> doomed = new List<(Object, double)>();
         internal static int frameCount;
         internal static int? pendingLevel;
         static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
@@ -86,8 +86,8 @@ namespace UnityEngine
         }
 
         /// <summary>One frame of that many seconds: Start where due, trigger messages, Update, the
-        /// invokes and coroutines that are due, OnGUI; then what was destroyed goes and a requested
-        /// scene loads.</summary>
+        /// invokes and coroutines that are due, OnGUI; then what was destroyed goes (with a delay,
+        /// once it is due) and a requested scene loads.</summary>
         public static void Frame(float seconds)
         {
             frameCount++;
@@ -107,8 +107,11 @@ namespace UnityEngine
                 if (behaviour.gameObject.activeInHierarchy) behaviour.Resume();
                 else behaviour.routines.Clear();
             foreach (var behaviour in Running().Where(b => b.started)) Send(behaviour, "OnGUI");
-            foreach (var gone in doomed.ToList()) Remove(gone);
-            doomed.Clear();
+            foreach (var gone in doomed.Where(gone => Time.now + 1e-6 >= gone.at).ToList())
+            {
+                doomed.Remove(gone);
+                Remove(gone.obj);
+            }
             if (pendingLevel is int level)
             {
                 pendingLevel = null;

@@ -71,7 +71,10 @@ namespace UnityEngine
         internal override void Cloned() => states = states.ToDictionary(s => s.Key, s => s.Value.Copy());
     }
 
-    public sealed class AudioClip : Object { }
+    public sealed class AudioClip : Object
+    {
+        public float length = 1;
+    }
 
     /// <summary>Records each clip it plays with its volume; nothing is heard.</summary>
     public sealed class AudioSource : Behaviour

@@ -64,10 +64,11 @@ namespace UnityEngine
             return copy;
         }
 
-        /// <summary>Removes the object at the end of the frame.</summary>
-        public static void Destroy(Object obj)
+        /// <summary>Removes the object at the end of the frame, or of the first frame once t
+        /// seconds of scaled time have passed.</summary>
+        public static void Destroy(Object obj, float t = 0)
         {
-            if (obj != null) Host.doomed.Add(obj);
+            if (obj != null) Host.doomed.Add((obj, Time.now + t));
         }
     }
 
