@@ -33,7 +33,7 @@ public class Menus : MonoBehaviour
 	/// values. For a 720 pixel tall screen, rectTryMe is a square 184.32 on a side at y 535.68, in
 	/// the bottom left corner.
 	/// </summary>
-	public Menus()
+	public void Awake()
 	{
 		SW=Screen.width;
 		SH=Screen.height;

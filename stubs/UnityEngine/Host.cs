@@ -85,9 +85,9 @@ namespace UnityEngine
             touching.Clear();
         }
 
-        /// <summary>One frame of that many seconds: Start where due, trigger messages, Update, the
-        /// invokes and coroutines that are due, OnGUI; then what was destroyed goes (with a delay,
-        /// once it is due) and a requested scene loads.</summary>
+        /// <summary>One frame of that many seconds: Awake and Start where due, trigger messages,
+        /// Update, the invokes and coroutines that are due, OnGUI; then what was destroyed goes
+        /// (with a delay, once it is due) and a requested scene loads.</summary>
         public static void Frame(float seconds)
         {
             frameCount++;
@@ -95,6 +95,11 @@ namespace UnityEngine
             Time.now += Time.deltaTime;
             GUI.drawn.Clear();
             GUI.tapTaken = false;
+            foreach (var behaviour in Behaviours(objects).Where(b => !b.awake && b.gameObject.activeInHierarchy))
+            {
+                behaviour.awake = true;
+                Send(behaviour, "Awake");
+            }
             foreach (var behaviour in Running())
             {
                 if (behaviour.started) continue;

@@ -146,7 +146,7 @@ namespace UnityEngine
 
     public class MonoBehaviour : Behaviour
     {
-        internal bool started;
+        internal bool awake, started;
         internal List<Routine> routines = new List<Routine>();
 
         public static void print(object message) => Debug.Log(message);
@@ -184,7 +184,7 @@ namespace UnityEngine
 
         internal override void Cloned()
         {
-            started = false;
+            awake = started = false;
             routines = new List<Routine>();
         }
     }
