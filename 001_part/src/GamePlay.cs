@@ -4,11 +4,11 @@ using System.Collections;
 public class GamePlay : MonoBehaviour
 {
 	/// <summary>
-	/// Captured once when the component is created; the game-over and pause layouts use these,
+	/// Captured once in Start; the game-over and pause layouts use these,
 	/// while other drawing reads Screen.width and Screen.height on every call.
 	/// </summary>
-	private float SW = Screen.width;
-	private float SH = Screen.height;
+	private float SW;
+	private float SH;
 	public bool isbg = true;
 	public bool isbtn = true;
 	public aims aim;
@@ -93,6 +93,8 @@ public class GamePlay : MonoBehaviour
 	// Use this for initialization
 	void Start()
 	{
+		SW = Screen.width;
+		SH = Screen.height;
 		audio = GetComponent<AudioSource>();
 		
 		isRedarShowing = false;

@@ -15,11 +15,11 @@ public class PlayerFire1 : MonoBehaviour {
 	public aims aim;
 	public int zombieCollectionActive;
 	/// <summary>
-	/// Read once when the component is created, so a later resolution or orientation change leaves
+	/// Read once in Start, so a later resolution or orientation change leaves
 	/// the layout sized for the old screen.
 	/// </summary>
-	float SW=Screen.width;
-	float SH=Screen.height;
+	float SW;
+	float SH;
 	public GUISkin gameCleardSkin;
 	public bool isadd=true;
 	void onModuleFailedEvent(){
@@ -33,6 +33,8 @@ public class PlayerFire1 : MonoBehaviour {
 		
 	}
 	void Start () {
+		SW=Screen.width;
+		SH=Screen.height;
 	
 	}
 	void Update () {

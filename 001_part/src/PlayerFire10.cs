@@ -12,8 +12,8 @@ public class PlayerFire10 : MonoBehaviour {
 	public GamePlay gm;
 	public aims aim;
 	public int zombieCollectionActive;
-	float SW=Screen.width;
-	float SH=Screen.height;
+	float SW;
+	float SH;
 	public GUISkin gameCleardSkin;
 	void onModuleFailedEvent(){
 
@@ -26,6 +26,8 @@ public class PlayerFire10 : MonoBehaviour {
 
 	}
 	void Start () {
+		SW=Screen.width;
+		SH=Screen.height;
 		
 	}
 	void Update () {

@@ -11,8 +11,8 @@ public class PlayerFire11 : MonoBehaviour {
 	public Texture levelClear; 
 	public MSPFps fps;
 	public int zombieCollectionActive;
-	float SW=Screen.width;
-	float SH=Screen.height;
+	float SW;
+	float SH;
 	public GUISkin gameCleardSkin;
 	void onModuleFailedEvent(){
 
@@ -24,6 +24,8 @@ public class PlayerFire11 : MonoBehaviour {
 		
 	}
 	void Start () {
+		SW=Screen.width;
+		SH=Screen.height;
 		
 	}
 	void Update () {

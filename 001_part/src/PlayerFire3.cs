@@ -13,8 +13,8 @@ public class PlayerFire3 : MonoBehaviour {
 	public GamePlay gm;
 	public aims aim;
 	public int zombieCollectionActive;
-	float SW=Screen.width;
-	float SH=Screen.height;
+	float SW;
+	float SH;
 	public GUISkin gameCleardSkin;
 	public bool isadd=true;
 
@@ -28,6 +28,8 @@ public class PlayerFire3 : MonoBehaviour {
 
 	}
 	void Start () {
+		SW=Screen.width;
+		SH=Screen.height;
 		
 	}
 	void showadd(){

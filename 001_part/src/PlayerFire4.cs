@@ -13,8 +13,8 @@ public class PlayerFire4 : MonoBehaviour {
 	public GamePlay gm;
 	public aims aim;
 	public int zombieCollectionActive;
-	float SW=Screen.width;
-	float SH=Screen.height;
+	float SW;
+	float SH;
 	public GUISkin gameCleardSkin;
 	public bool isadd=true;
 	void onModuleFailedEvent(){
@@ -29,6 +29,8 @@ public class PlayerFire4 : MonoBehaviour {
 		
 	}
 	void Start () {
+		SW=Screen.width;
+		SH=Screen.height;
 		
 	}
 	void Update () {

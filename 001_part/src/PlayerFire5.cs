@@ -21,9 +21,9 @@ public class PlayerFire5 : MonoBehaviour
 
 	public static bool islabls = false;
 
-	private float SW = (float)Screen.width;
+	private float SW;
 
-	private float SH = (float)Screen.height;
+	private float SH;
 
 	public bool isadd = true;
 	
@@ -40,6 +40,8 @@ public class PlayerFire5 : MonoBehaviour
 
 	private void Start()
 	{
+		this.SW = (float)Screen.width;
+		this.SH = (float)Screen.height;
 	}
 
 	private void showadd()

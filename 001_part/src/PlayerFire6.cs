@@ -21,12 +21,12 @@ public class PlayerFire6 : MonoBehaviour
 	public static bool islabls = false;
 
 	/// <summary>
-	/// These are read when the component is constructed, not every frame, so the layout keeps the
+	/// These are read in Start, not every frame, so the layout keeps the
 	/// screen size from that moment.
 	/// </summary>
-	private float SW = (float)Screen.width;
+	private float SW;
 
-	private float SH = (float)Screen.height;
+	private float SH;
 
 	public bool isadd = true;
 	
@@ -42,6 +42,8 @@ public class PlayerFire6 : MonoBehaviour
 
 	private void Start()
 	{
+		this.SW = (float)Screen.width;
+		this.SH = (float)Screen.height;
 	}
 
 	private void Update()

@@ -20,9 +20,9 @@ public class PlayerFire7 : MonoBehaviour
 
 	public static bool islabls = false;
 
-	private float SW = (float)Screen.width;
+	private float SW;
 
-	private float SH = (float)Screen.height;
+	private float SH;
 
 	public bool isadd = true;
 	
@@ -38,6 +38,8 @@ public class PlayerFire7 : MonoBehaviour
 
 	private void Start()
 	{
+		this.SW = (float)Screen.width;
+		this.SH = (float)Screen.height;
 	}
 
 	private void showadd()

@@ -21,12 +21,12 @@ public class PlayerFire9 : MonoBehaviour
 	public static bool islabls = false;
 
 	/// <summary>
-	/// SW and SH are read when the component is constructed, so they hold the screen size from
+	/// SW and SH are read in Start, so they hold the screen size from
 	/// then.
 	/// </summary>
-	private float SW = (float)Screen.width;
+	private float SW;
 
-	private float SH = (float)Screen.height;
+	private float SH;
 
 	public bool isadd = true;
 	
@@ -42,6 +42,8 @@ public class PlayerFire9 : MonoBehaviour
 
 	private void Start()
 	{
+		this.SW = (float)Screen.width;
+		this.SH = (float)Screen.height;
 	}
 
 	private void Update()

@@ -42,11 +42,11 @@ public class SelectLevel : MonoBehaviour {
 	public Texture level15Locked;
 	
 	/// <summary>
-	/// Captured once at construction, so the background keeps its first size if the screen
+	/// Captured once in Start, so the background keeps its first size if the screen
 	/// resolution or orientation changes later.
 	/// </summary>
-	float SW = Screen.width;		
-	float SH = Screen.height;		
+	float SW;		
+	float SH;		
 	
 	public GUISkin gamelevelsSkins;
 	public AudioClip click;
@@ -54,6 +54,8 @@ public class SelectLevel : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
+		SW = Screen.width;
+		SH = Screen.height;
 		
 	}
 
