@@ -83,7 +83,7 @@ public static class Scenes
         quit.mn = main;
     }
 
-    /// <summary>Part 002's main menu: Menu4, the music and sound toggles of Menus, and the quit
+    /// <summary>The other main menu: Menu4, the music and sound toggles of Menus, and the quit
     /// dialog of quits over Menu4.</summary>
     public static void Menu2()
     {
