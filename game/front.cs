@@ -1,7 +1,5 @@
-using Boo.Lang;
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class front : MonoBehaviour
