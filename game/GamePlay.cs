@@ -207,7 +207,7 @@ public class GamePlay : MonoBehaviour
 			DrawGamePlayGUI();
 		
 		if(!isTextureFireZoom){
-			GUI.DrawTexture(new Rect(new Rect((Screen.width-200),(Screen.height*0.64f),200,200)),shootTex);
+			GUI.DrawTexture(new Rect((Screen.width-200),(Screen.height*0.64f),200,200),shootTex);
 			
 			GUI.Button(new Rect(Screen.width*0.85f,Screen.height*0.47f, Screen.width*0.1f ,Screen.height*0.15f),zoomTex,guiSkin.customStyles[1]);
 			

@@ -41,8 +41,8 @@ public class PlayerFire6 : MonoBehaviour
 
 	private void Start()
 	{
-		this.SW = (float)Screen.width;
-		this.SH = (float)Screen.height;
+		this.SW = Screen.width;
+		this.SH = Screen.height;
 	}
 
 	private void Update()

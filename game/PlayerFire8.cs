@@ -37,8 +37,8 @@ public class PlayerFire8 : MonoBehaviour
 
 	private void Start()
 	{
-		this.SW = (float)Screen.width;
-		this.SH = (float)Screen.height;
+		this.SW = Screen.width;
+		this.SH = Screen.height;
 	}
 
 	private void showadd()

@@ -29,7 +29,7 @@ public class mainimg : MonoBehaviour
         if (isimgs)
         {
             GUI.DrawTexture(
-                new Rect(0f, 0f, (float)Screen.width, (float)Screen.height),
+                new Rect(0f, 0f, Screen.width, Screen.height),
                 img);
 
         }

@@ -38,7 +38,7 @@ public class mainmenui : MonoBehaviour {
         // the menu buttons below.
         if (istexture) {
             GUI.DrawTexture(
-            new Rect((float)Screen.width * 0.2f, (float)Screen.height * 0.1f, (float)Screen.width * 0.64f, (float)Screen.height * 0.65f),
+            new Rect(Screen.width * 0.2f, Screen.height * 0.1f, Screen.width * 0.64f, Screen.height * 0.65f),
             bgs);
 
 		// Close button; it lies inside the larger panel button below, which also closes the panel

@@ -113,7 +113,6 @@ namespace UnityEngine
         public float x, y, width, height;
 
         public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
-        public Rect(Rect source) : this(source.x, source.y, source.width, source.height) { }
 
         public bool Contains(float px, float py) => px >= x && px < x + width && py >= y && py < y + height;
 
