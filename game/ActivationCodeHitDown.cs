@@ -21,7 +21,7 @@ public class ActivationCodeHitDown : MonoBehaviour
     /// <summary>
     /// Distance of 8 units or less from the player wakes the enemy.
     /// </summary>
-    private float ZombiActivation = 8f;
+    private float ZombieActivation = 8f;
 
     public static bool isenter = false;
 
@@ -37,7 +37,7 @@ public class ActivationCodeHitDown : MonoBehaviour
         dis = Vector3.Distance(Player.position, enemy.position);
 
         // Nothing here switches patrol back on, so once triggered the change is permanent.
-        if (dis<=ZombiActivation || MSPFps.isfire)
+        if (dis<=ZombieActivation || MSPFps.isfire)
         {
             PatrolBehaviorVar.enabled = false;
 

@@ -171,7 +171,7 @@ public class GamePlay : MonoBehaviour
 	/// WaitForSeconds runs on scaled time, so while Time.timeScale is 0 the damage flag stays set
 	/// until play resumes.
 	/// </summary>
-	IEnumerator dalaydamage()
+	IEnumerator clearDamageFlash()
 	{
 		yield return new WaitForSeconds(0.7f);
 		MarineTroopHitDownToRun.attack2 = false;
@@ -199,7 +199,7 @@ public class GamePlay : MonoBehaviour
 			if(!isPause&&!isgameovers){
 				GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),damage);
 		
-		StartCoroutine(dalaydamage());}}
+		StartCoroutine(clearDamageFlash());}}
 		
 		if(!isPause&& playerHealth>0){
 			GUI.depth = 0;

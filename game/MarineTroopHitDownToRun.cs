@@ -45,7 +45,7 @@ public class MarineTroopHitDownToRun : MonoBehaviour {
 	
 	float damage = 0.5f;
 	
-	private float tempspeed;
+	private float normalSpeed;
 	
 	private bool isZombieHit;
 	private bool isZombieRun;
@@ -97,7 +97,7 @@ public class MarineTroopHitDownToRun : MonoBehaviour {
 		// Needs an object named "Player" in the scene; if it is missing, Find returns null and
 		// .transform throws.
 		player = GameObject.Find("Player").transform;	// Grab the player's position
-		tempspeed = localSpeed;
+		normalSpeed = localSpeed;
 		
 		if (!_me)
 			_me = transform;
@@ -187,7 +187,7 @@ public class MarineTroopHitDownToRun : MonoBehaviour {
 					model.animation.Stop(attackAnim.name);
 					
 					
-					localSpeed = tempspeed;
+					localSpeed = normalSpeed;
 				rigidbody.constraints = RigidbodyConstraints.None;
 				
 				
@@ -248,7 +248,7 @@ public class MarineTroopHitDownToRun : MonoBehaviour {
 				
 			}else{
 				model.animation[attackAnim.name].layer = -1;
-				localSpeed = tempspeed;
+				localSpeed = normalSpeed;
 				
 			}
 				
@@ -283,11 +283,11 @@ public class MarineTroopHitDownToRun : MonoBehaviour {
 			
 			// The integer overload excludes the maximum, giving 0–4, so a player hit is registered
 			// on about 1 in 5 frames.
-			int ramNum = Random.Range(0,5);
+			int randomNumber = Random.Range(0,5);
 			
 			if(Physics.Raycast(transform.position,direction,out hit)){
 
-				if(ramNum==0){
+				if(randomNumber==0){
 				
 				isZombieHitPlayer = true;
 			

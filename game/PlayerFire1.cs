@@ -55,9 +55,9 @@ public class PlayerFire1 : MonoBehaviour {
 						gm.enabled=false;
 						aim.enabled=false;
 			GUI.DrawTexture(new Rect(SW*0.16f,SH*0.2f,SW*0.65f,SH*0.6f),levelClear);
-			// A new coroutine starts on every OnGUI call; the isadd flag inside waits() is what
+			// A new coroutine starts on every OnGUI call; the isadd flag inside showAdLater() is what
 			// keeps the ad to a single showing.
-			StartCoroutine(waits());
+			StartCoroutine(showAdLater());
 
 			// Button widths use SH rather than SW, so they keep their shape on any aspect ratio.
 			if(GUI.Button(new Rect(SW*0.63f,SH*0.63f,SH*0.16f,SH*0.13f),"",gameCleardSkin.customStyles[5])){
@@ -109,7 +109,7 @@ public class PlayerFire1 : MonoBehaviour {
 	/// Waits 0.75 s after the screen appears, then shows the interstitial only while isadd is still
 	/// true.
 	/// </summary>
-	IEnumerator  waits(){
+	IEnumerator  showAdLater(){
 		yield return new WaitForSeconds(0.75f);
 		if(isadd){
 		AdmobVNTIS_Interstitial._showInterstitialImmediately();

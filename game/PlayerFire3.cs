@@ -53,9 +53,9 @@ public class PlayerFire3 : MonoBehaviour {
 			
 			GUI.DrawTexture(new Rect(SW*0.16f,SH*0.2f,SW*0.65f,SH*0.6f),levelClear);
 
-			// A new coroutine starts on every OnGUI call; the isadd check inside waits() stops the
+			// A new coroutine starts on every OnGUI call; the isadd check inside showAdLater() stops the
 			// ad from showing twice.
-			StartCoroutine(waits());
+			StartCoroutine(showAdLater());
 			
 			if(GUI.Button(new Rect(SW*0.63f,SH*0.63f,SH*0.16f,SH*0.13f),"",gameCleardSkin.customStyles[5])){
 				// The static flags are reset after the load; they survive the scene change and
@@ -105,7 +105,7 @@ public class PlayerFire3 : MonoBehaviour {
 	/// <summary>
 	/// Waits 0.75 s, then shows the interstitial only if isadd is still true and clears it.
 	/// </summary>
-	IEnumerator  waits(){
+	IEnumerator  showAdLater(){
 		yield return new WaitForSeconds(0.75f);
 		if(isadd){
 			AdmobVNTIS_Interstitial._showInterstitialImmediately();

@@ -66,7 +66,7 @@ public class PlayerFire5 : MonoBehaviour
 			GUI.DrawTexture(new Rect(this.SW * 0.16f, this.SH * 0.2f, this.SW * 0.65f, this.SH * 0.6f), this.levelClear);
 			// OnGUI runs several times per frame, so a new coroutine starts on every pass; only
 			// isadd keeps the ad to one showing.
-			base.StartCoroutine(this.waits());
+			base.StartCoroutine(this.showAdLater());
 			// Both button sides scale by SH so the button keeps its shape; on 1920x1080 it is
 			// 172.8 by 140.4. The skin needs at least eight customStyles.
 			if (GUI.Button(new Rect(this.SW * 0.63f, this.SH * 0.63f, this.SH * 0.16f, this.SH * 0.13f), string.Empty, this.gameCleardSkin.customStyles[5]))
@@ -106,7 +106,7 @@ public class PlayerFire5 : MonoBehaviour
 		}
 	}
 
-	private IEnumerator waits()
+	private IEnumerator showAdLater()
 	{
 		yield return new WaitForSeconds(0.75f);
 		if (this.isadd)

@@ -69,7 +69,7 @@ public class PlayerFire6 : MonoBehaviour
 			GUI.DrawTexture(new Rect(this.SW * 0.16f, this.SH * 0.2f, this.SW * 0.65f, this.SH * 0.6f), this.levelClear);
 			// This starts on every GUI pass while the overlay is shown. After the 0.75 s wait,
 			// only the first check to run finds isadd still true.
-			base.StartCoroutine(this.waits());
+			base.StartCoroutine(this.showAdLater());
 			if (GUI.Button(new Rect(this.SW * 0.63f, this.SH * 0.63f, this.SH * 0.16f, this.SH * 0.13f), string.Empty, this.gameCleardSkin.customStyles[5]))
 			{
 				Application.LoadLevel(Application.loadedLevel);
@@ -108,7 +108,7 @@ public class PlayerFire6 : MonoBehaviour
 		}
 	}
 
-	private IEnumerator waits()
+	private IEnumerator showAdLater()
 	{
 		yield return new WaitForSeconds(0.75f);
 		if (this.isadd)

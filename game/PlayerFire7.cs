@@ -64,7 +64,7 @@ public class PlayerFire7 : MonoBehaviour
 			GUI.DrawTexture(new Rect(this.SW * 0.16f, this.SH * 0.2f, this.SW * 0.65f, this.SH * 0.6f), this.levelClear);
 			// Each OnGUI call adds a coroutine; all of them wait 0.75 s, and whichever runs first
 			// clears isadd so the rest skip the ad.
-			base.StartCoroutine(this.waits());
+			base.StartCoroutine(this.showAdLater());
 			// Replay reloads the current build index. The skin must provide customStyles 5 to 7.
 			if (GUI.Button(new Rect(this.SW * 0.63f, this.SH * 0.63f, this.SH * 0.16f, this.SH * 0.13f), string.Empty, this.gameCleardSkin.customStyles[5]))
 			{
@@ -104,7 +104,7 @@ public class PlayerFire7 : MonoBehaviour
 		}
 	}
 
-	private IEnumerator waits()
+	private IEnumerator showAdLater()
 	{
 		yield return new WaitForSeconds(0.75f);
 		if (this.isadd)

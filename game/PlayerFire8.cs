@@ -62,9 +62,9 @@ public class PlayerFire8 : MonoBehaviour
 			this.gm.enabled = false;
 			this.aim.enabled = false;
 			GUI.DrawTexture(new Rect(this.SW * 0.16f, this.SH * 0.2f, this.SW * 0.65f, this.SH * 0.6f), this.levelClear);
-			// Each pass queues another waits(); the ad shows once because the first one to finish
+			// Each pass queues another showAdLater(); the ad shows once because the first one to finish
 			// clears isadd.
-			base.StartCoroutine(this.waits());
+			base.StartCoroutine(this.showAdLater());
 			if (GUI.Button(new Rect(this.SW * 0.63f, this.SH * 0.63f, this.SH * 0.16f, this.SH * 0.13f), string.Empty, this.gameCleardSkin.customStyles[5]))
 			{
 				Application.LoadLevel(Application.loadedLevel);
@@ -104,7 +104,7 @@ public class PlayerFire8 : MonoBehaviour
 		}
 	}
 
-	private IEnumerator waits()
+	private IEnumerator showAdLater()
 	{
 		yield return new WaitForSeconds(0.75f);
 		if (this.isadd)

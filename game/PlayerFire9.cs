@@ -66,7 +66,7 @@ public class PlayerFire9 : MonoBehaviour
 			this.gm.enabled = false;
 			this.aim.enabled = false;
 			GUI.DrawTexture(new Rect(this.SW * 0.16f, this.SH * 0.2f, this.SW * 0.65f, this.SH * 0.6f), this.levelClear);
-			base.StartCoroutine(this.waits());
+			base.StartCoroutine(this.showAdLater());
 			// Width and height both scale by SH, so the button keeps its shape on any aspect
 			// ratio; at 1080 pixels high it is 172.8 by 140.4.
 			if (GUI.Button(new Rect(this.SW * 0.63f, this.SH * 0.63f, this.SH * 0.16f, this.SH * 0.13f), string.Empty, this.gameCleardSkin.customStyles[5]))
@@ -107,7 +107,7 @@ public class PlayerFire9 : MonoBehaviour
 		}
 	}
 
-	private IEnumerator waits()
+	private IEnumerator showAdLater()
 	{
 		yield return new WaitForSeconds(0.75f);
 		if (this.isadd)

@@ -38,7 +38,7 @@ public class aims : MonoBehaviour {
 				// A zoom-out still running, and its return of the gun, stop here, so the zoom-in
 				// ends at 11 with the overlay up.
 				StopAllCoroutines();
-				StartCoroutine(waits());
+				StartCoroutine(zoomIn());
 				isaim=true;
 				count=count+1;
 				print (string.Empty+count);
@@ -57,9 +57,9 @@ public class aims : MonoBehaviour {
 				if (count==1) {
 						if (GUI.Button (new Rect (Screen.width*0.86f, Screen.height*0.32f,
 				     Screen.width*0.1f, Screen.height*0.15f), string.Empty, skins.customStyles [0])) {
-				StartCoroutine(waits2());
+				StartCoroutine(zoomOut());
 				// Overlay and hidden gun stay for 0.5 s, outlasting the zoom-out of about 0.3 s.
-				StartCoroutine(img());
+				StartCoroutine(endAim());
 						count=count-1;
 						print (string.Empty+count);
 			
@@ -69,14 +69,14 @@ public class aims : MonoBehaviour {
 
 	}
 
-	IEnumerator img(){
+	IEnumerator endAim(){
 		yield return new WaitForSeconds (0.5f);
 		isaim = false;
 		gun.SetActive (true);
 		
 	}
 
-	IEnumerator waits(){
+	IEnumerator zoomIn(){
 
 		yield return new WaitForSeconds (0.03f);
 				
@@ -116,7 +116,7 @@ public class aims : MonoBehaviour {
 	/// <summary>
 	/// Steps 11, 14 ... 35 and then always ends at 42, whatever the starting field of view.
 	/// </summary>
-	IEnumerator waits2(){
+	IEnumerator zoomOut(){
 		
 		yield return new WaitForSeconds (0.03f);
 		

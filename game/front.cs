@@ -13,14 +13,14 @@ public class front : MonoBehaviour
 
     public virtual void Update()
     {
-        Vector3 v = target.transform.position - npc.transform.position;
-        float num = Vector3.Dot(v, npc.transform.forward);
+        Vector3 heading = target.transform.position - npc.transform.position;
+        float dot = Vector3.Dot(heading, npc.transform.forward);
         // A dot product of exactly zero, target square to the side, prints both front and back.
-        if (num >= 0)
+        if (dot >= 0)
         {
             MonoBehaviour.print("target is front");
         }
-        if (num <= 0)
+        if (dot <= 0)
         {
             MonoBehaviour.print("target is back");
         }

@@ -7,7 +7,7 @@ public class off : MonoBehaviour {
 
 	void Start () 
 	{
-		StartCoroutine(waits());
+		StartCoroutine(endCutScene());
 	}
 	
 	// Update is called once per frame
@@ -15,7 +15,7 @@ public class off : MonoBehaviour {
 	{
 		
 	}
-	IEnumerator waits()
+	IEnumerator endCutScene()
 	{
 		// Lets the ship move for ten seconds, stops it, then loads scene 3 two seconds later.
 		yield return new WaitForSeconds(10.0f);

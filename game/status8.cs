@@ -34,7 +34,7 @@ public class status8 : MonoBehaviour {
 			patrolBehaviour.enabled=false;
 			marine.enabled=false;
 			activHit.enabled=false;
-			StartCoroutine(stops());
+			StartCoroutine(destroyAfterDeath());
 			// Clearing the shared flag here keeps later frames from restarting the animation and
 			// coroutine.
 			MSPFps.isdie8=false;
@@ -52,7 +52,7 @@ public class status8 : MonoBehaviour {
 			
 		}
 	}
-	IEnumerator stops()
+	IEnumerator destroyAfterDeath()
 	{
 			// Waits 1.2 seconds so the death animation can show before the object is destroyed.
 			yield return new WaitForSeconds(1.2f);

@@ -35,7 +35,7 @@ public class status9 : MonoBehaviour {
 			patrolBehaviour.enabled=false;
 			marine.enabled=false;
 			activHit.enabled=false;
-			StartCoroutine(stops());
+			StartCoroutine(destroyAfterDeath());
 			// Clearing the shared flag here keeps later frames from restarting the animation and
 			// coroutine.
 			MSPFps.isdie9=false;
@@ -53,7 +53,7 @@ public class status9 : MonoBehaviour {
 			
 		}
 	}
-	IEnumerator stops()
+	IEnumerator destroyAfterDeath()
 	{
 		// Waits 1.2 seconds so the death animation can show before the object is destroyed.
 		yield return new WaitForSeconds(1.2f);
